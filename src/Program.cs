@@ -32,6 +32,8 @@ namespace talnoza.galririo.ImpresionDePlantillas
             }
             catch (Exception ex)
             {
+                // Tells the caller that printing failed.
+                Environment.ExitCode = 1;
                 // A new GUID name per failure keeps earlier logs from being appended to.
                 String nombreArchivolog = Path.Combine(carpetalog, Guid.NewGuid() + ".txt");
                 File.AppendAllText(nombreArchivolog, ex.Message + " \r\n xmlpath:"+ xmlpath + " -temppath: " + tempPath + " -xsfooficio: " + xsfoOficio + " -filepath: " + filePath);
